@@ -35,6 +35,8 @@ namespace ConfigurationSuit
             InitializeComponent();
             webBrowser1.ObjectForScripting = this;
             wbEditor.ObjectForScripting = this;
+            wbEditor.LostFocus += new EventHandler(wbEditor_LostFocus);
+            wbEditor.GotFocus += new EventHandler(wbEditor_GotFocus);
         }
  
         private bool goingBlank = false;
@@ -321,6 +323,7 @@ namespace ConfigurationSuit
                     var c = webBrowser1.Document.CreateElement("meta");
                     c.SetAttribute("http-equiv", "X-UA-Compatible");
                     c.SetAttribute("content", "\"IE=8\""); 
+                    head.AppendChild(c);
                 }
 
                 var bod = webBrowser1.Document.GetElementsByTagName("body")[0];
