@@ -33,6 +33,7 @@ namespace ConfigurationSuit
                     finally
                     {
                         rk.Close();
+                        rk1.Close();
                     }
                 }
             }

@@ -43,6 +43,8 @@ namespace ConfigurationSuit
  
         private void wbEditor_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
+            if (!string.IsNullOrEmpty(e.TargetFrameName))
+                return;
             if (e.Url.ToString().ToLower().Contains("editor.aspx") == false)
             {
                 webBrowser1.Visible = false;
@@ -322,7 +324,7 @@ namespace ConfigurationSuit
                 {
                     var c = webBrowser1.Document.CreateElement("meta");
                     c.SetAttribute("http-equiv", "X-UA-Compatible");
-                    c.SetAttribute("content", "\"IE=8\""); 
+                    c.SetAttribute("content", "IE=8"); 
                     head.AppendChild(c);
                 }
 
@@ -355,7 +357,7 @@ namespace ConfigurationSuit
 
                          var scrip = webBrowser1.Document.CreateElement("script");
                             mshtml.IHTMLScriptElement script = (mshtml.IHTMLScriptElement)scrip.DomElement;
-                            script.src = "http://localhost:9915/" + "Scripts/acBase.ashx?domainid=" + CurrentDomainID + "&ts=" + DateTime.Now.Ticks.ToString() + "&site=" + webBrowser1.Url;
+                            script.src = "http://localhost:9915/" + "Scripts/acBase.ashx?domainid=" + CurrentDomainID + "&ts=" + DateTime.Now.Ticks.ToString() + "&site=" + Uri.EscapeDataString(webBrowser1.Url.GetLeftPart(UriPartial.Query));
                             script.type = "text/javascript";
                             head.AppendChild(scrip);
 
@@ -378,7 +380,7 @@ namespace ConfigurationSuit
            
 
             if (e.Url.ToString().Contains("acsuiteditor") == false &&
-               e.Url.ToString()!="about:blank")
+               e.Url.ToString()!="about:blank" && string.IsNullOrEmpty(e.TargetFrameName))
             {
                 e.Cancel = true;
 

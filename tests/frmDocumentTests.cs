@@ -12,9 +12,9 @@ namespace ConfigurationSuit.Tests
             return (T)typeof(frmDocument).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        static bool NavigationCancelled(WebBrowser browser, string url)
+        static bool NavigationCancelled(WebBrowser browser, string url, string frame = "")
         {
-            var e = new WebBrowserNavigatingEventArgs(new Uri(url), "");
+            var e = new WebBrowserNavigatingEventArgs(new Uri(url), frame);
             typeof(WebBrowser).GetMethod("OnNavigating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { e });
             return e.Cancel;
         }
@@ -48,6 +48,9 @@ namespace ConfigurationSuit.Tests
                 Assert.True(NavigationCancelled(wbEditor, "http://localhost:9915/Editor.aspx"));
                 Assert.True(webBrowser1.Visible);
 
+                Assert.False(NavigationCancelled(wbEditor, "http://localhost:9915/Preview.aspx", "preview"));
+                Assert.True(webBrowser1.Visible);
+
                 Assert.False(NavigationCancelled(wbEditor, "http://localhost:9915/Login.aspx?exe=1"));
                 Assert.False(webBrowser1.Visible);
             }
@@ -71,6 +74,7 @@ namespace ConfigurationSuit.Tests
                 Assert.True(NavigationCancelled(webBrowser1, "http://www.example.com/other"));
                 Assert.False(NavigationCancelled(webBrowser1, "http://www.example.com/other#acsuiteditor&ts=1"));
                 Assert.False(NavigationCancelled(webBrowser1, "about:blank"));
+                Assert.False(NavigationCancelled(webBrowser1, "http://ads.example.net/frame.html", "adframe"));
             }
         }
     }
