@@ -27,7 +27,7 @@ namespace ConfigurationSuit
                         rk1.SetValue("ConfigurationSuit.exe", 8888, RegistryValueKind.DWord);
                         rk1.SetValue("ConfigurationSuit.vshost.exe", 8888, RegistryValueKind.DWord);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                     }
                     finally
@@ -37,7 +37,7 @@ namespace ConfigurationSuit
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 

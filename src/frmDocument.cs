@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Xml.Xsl;
 using System.Runtime.InteropServices;
 
 namespace ConfigurationSuit
@@ -367,7 +366,7 @@ namespace ConfigurationSuit
              
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
