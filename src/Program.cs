@@ -15,25 +15,25 @@ namespace ConfigurationSuit
             //Registry Entries
             try
             {
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_NATIVE_DOCUMENT_MODE");
-                RegistryKey rk1 = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION");
+                RegistryKey nativeDocumentModeKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_NATIVE_DOCUMENT_MODE");
+                RegistryKey browserEmulationKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION");
 
-                if (rk != null)
+                if (nativeDocumentModeKey != null)
                 {
                     try
                     {
-                        rk.SetValue("ConfigurationSuit.exe", 8888, RegistryValueKind.DWord);
-                        rk.SetValue("ConfigurationSuit.vshost.exe", 8888, RegistryValueKind.DWord);
-                        rk1.SetValue("ConfigurationSuit.exe", 8888, RegistryValueKind.DWord);
-                        rk1.SetValue("ConfigurationSuit.vshost.exe", 8888, RegistryValueKind.DWord);
+                        nativeDocumentModeKey.SetValue("ConfigurationSuit.exe", 8888, RegistryValueKind.DWord);
+                        nativeDocumentModeKey.SetValue("ConfigurationSuit.vshost.exe", 8888, RegistryValueKind.DWord);
+                        browserEmulationKey.SetValue("ConfigurationSuit.exe", 8888, RegistryValueKind.DWord);
+                        browserEmulationKey.SetValue("ConfigurationSuit.vshost.exe", 8888, RegistryValueKind.DWord);
                     }
                     catch (Exception)
                     {
                     }
                     finally
                     {
-                        rk.Close();
-                        rk1.Close();
+                        nativeDocumentModeKey.Close();
+                        browserEmulationKey.Close();
                     }
                 }
             }

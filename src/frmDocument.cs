@@ -321,22 +321,22 @@ namespace ConfigurationSuit
                 if (head.InnerHtml.ToLower().Contains("x-ua-compatible") == false
                    )
                 {
-                    var c = webBrowser1.Document.CreateElement("meta");
-                    c.SetAttribute("http-equiv", "X-UA-Compatible");
-                    c.SetAttribute("content", "IE=8"); 
-                    head.AppendChild(c);
+                    var meta = webBrowser1.Document.CreateElement("meta");
+                    meta.SetAttribute("http-equiv", "X-UA-Compatible");
+                    meta.SetAttribute("content", "IE=8"); 
+                    head.AppendChild(meta);
                 }
 
-                var bod = webBrowser1.Document.GetElementsByTagName("body")[0];
+                var body = webBrowser1.Document.GetElementsByTagName("body")[0];
 
-                if (bod != null)
+                if (body != null)
                 {
-                    if (bod.Style == null)
-                        bod.Style = "overflow:hidden;";
+                    if (body.Style == null)
+                        body.Style = "overflow:hidden;";
                     else
                     {
-                        if (bod.Style.ToLower().Contains("overflow") == false)
-                        { bod.Style += ";overflow:hidden;"; }
+                        if (body.Style.ToLower().Contains("overflow") == false)
+                        { body.Style += ";overflow:hidden;"; }
                     }
                 }
 
@@ -344,21 +344,21 @@ namespace ConfigurationSuit
                     return;
                 
 
-                var scrip2 = webBrowser1.Document.CreateElement("script");
-                            mshtml.IHTMLScriptElement script2 = (mshtml.IHTMLScriptElement)scrip2.DomElement;
+                var scriptElement2 = webBrowser1.Document.CreateElement("script");
+                            mshtml.IHTMLScriptElement script2 = (mshtml.IHTMLScriptElement)scriptElement2.DomElement;
                             script2.text = "window.location.hash='#acsuiteditor=true';";
                             script2.type = "text/javascript";
-                            head.AppendChild(scrip2);
+                            head.AppendChild(scriptElement2);
 
                          
 
 
 
-                         var scrip = webBrowser1.Document.CreateElement("script");
-                            mshtml.IHTMLScriptElement script = (mshtml.IHTMLScriptElement)scrip.DomElement;
+                         var scriptElement = webBrowser1.Document.CreateElement("script");
+                            mshtml.IHTMLScriptElement script = (mshtml.IHTMLScriptElement)scriptElement.DomElement;
                             script.src = "http://localhost:9915/" + "Scripts/acBase.ashx?domainid=" + CurrentDomainID + "&ts=" + DateTime.Now.Ticks.ToString() + "&site=" + Uri.EscapeDataString(webBrowser1.Url.GetLeftPart(UriPartial.Query));
                             script.type = "text/javascript";
-                            head.AppendChild(scrip);
+                            head.AppendChild(scriptElement);
 
                             
              this.scriptplanted = true;
