@@ -295,7 +295,7 @@ namespace ConfigurationSuit
 
 
                 vScrollBar1.Maximum = heightToUse;
-                vScrollBar1.LargeChange = (int)(vScrollBar1.Maximum / ((float)vScrollBar1.Maximum / (float)this.Height));
+                vScrollBar1.LargeChange = (int)(vScrollBar1.Maximum / ((float)vScrollBar1.Maximum / this.Height));
               
                 vScrollBar1.Visible = heightToUse > this.Height;
 
